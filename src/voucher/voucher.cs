@@ -7,7 +7,6 @@ using FA.Form.Control;
 using C1.Win.C1List;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Input;
-using C1.Win.C1FlexGrid.Util;
 using PELDERIX.Business;
 using solib;
 using Math = FA.Global.Math;

@@ -35,7 +35,7 @@ namespace PELDERIX.Business
 
                 // Looks up ten_gd from dmmagd matched on ma_gd and ma_ct, limited to rows of the
                 // current voucher type.
-                Datatier.SetDataRelation("ten_gd", "ten_gd", "dmmagd", "ma_gd, ma_ct", "dmmagd", "ma_gd, ma_ct", "Ph95", "ma_ct = '" + Convert.ToString((object)PELDERIX.voucherlib.voucherlib.Ma_Ct).Replace("'", "''") + "'", null, true);
+                Datatier.SetDataRelation("ten_gd", "ten_gd", "dmmagd", "ma_gd, ma_ct", "dmmagd", "ma_gd, ma_ct", "Ph95", "ma_ct = '" + Convert.ToString((object)voucherlib.voucherlib.Ma_Ct).Replace("'", "''") + "'", null, true);
                 Datatier.SetDataRelation("ten_kho", "ten_kho", "dmkho", "ma_kho", "dmkho", "ma_kho", "Ph95");
                 // The receiving warehouse name comes from dmkho again, joined on ma_khon and
                 // exposed as ten_khon.

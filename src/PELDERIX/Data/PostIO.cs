@@ -24,7 +24,7 @@ namespace PELDERIX.Data
         /// </summary>
         public static void Post(DataTable dtPh)
         {
-            PELDERIX.Global.Sql.SQLExecute(PELDERIX.Global.Public.cn, string.Format("SELECT postio('{0}')", Convert.ToString((object)PELDERIX.voucherlib.voucherlib.curVoucherID).Replace("'", "''")));    
+            FA.Global.Sql.SQLExecute(FA.Global.Public.cn, string.Format("SELECT postio('{0}')", Convert.ToString((object)voucherlib.voucherlib.curVoucherID).Replace("'", "''")));    
         }
         #endregion
 
