@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Configuration;
 using System.Data;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
+using System.ComponentModel;
+using FA.Form.Control;
 using System.Threading;
 using System.Windows.Forms;
 using Npgsql;
@@ -78,6 +81,35 @@ namespace tests
         public T Find<T>(string name) where T : System.Windows.Forms.Control
         {
             return (T)Form.Controls.Find(name, true)[0];
+        }
+
+        private static void Invoke(object target, Type type, string method, params object[] args)
+        {
+            type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        /// <summary>Enters a box, types the text and leaves it, as a user does.</summary>
+        public static void TypeBox(Control box, string text)
+        {
+            Invoke(box, typeof(Control), "OnEnter", EventArgs.Empty);
+            box.Text = text;
+            Invoke(box, typeof(Control), "OnValidating", new CancelEventArgs());
+            Invoke(box, typeof(Control), "OnValidated", EventArgs.Empty);
+        }
+
+        /// <summary>Types a value into a cell of the lines grid.</summary>
+        public static void Type(FAGrid grid, int row, string column, string text)
+        {
+            grid.CurrentCell = ((DataGridView)grid)[column, row - 1];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+        }
+
+        /// <summary>Presses a key in the lines grid.</summary>
+        public static void Press(FAGrid grid, Keys key)
+        {
+            Invoke(grid, typeof(Control), "ProcessCmdKey", new Message(), key);
         }
 
         /// <summary>Queues the handlers that answer the next modal dialogs, in order.</summary>

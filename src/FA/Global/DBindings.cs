@@ -6,8 +6,11 @@ namespace FA.Global
 {
     public static class DBindings
     {
+        private static bool reading;
+
         /// <summary>Binds each control, at any depth, named prefix + a column of the view (txtMa_Kho to
-        /// ma_kho) to that column: SelectedValue for combos, Value for the others.</summary>
+        /// ma_kho) to that column: SelectedValue for combos, Value for the others. A value set on the
+        /// current row shows in its control at once.</summary>
         public static void Set(string prefix, System.Windows.Forms.Control parent, DataView view)
         {
             foreach (System.Windows.Forms.Control c in parent.Controls)
@@ -17,7 +20,16 @@ namespace FA.Global
                 string column = c.Name.Substring(prefix.Length).ToLower();
                 if (!view.Table.Columns.Contains(column)) continue;
                 c.DataBindings.Clear();
-                c.DataBindings.Add(c is FACombo ? "SelectedValue" : "Value", view, column, true, DataSourceUpdateMode.OnPropertyChanged);
+                Binding b = c.DataBindings.Add(c is FACombo ? "SelectedValue" : "Value", view, column, true, DataSourceUpdateMode.OnPropertyChanged);
+                view.Table.ColumnChanged += (sender, e) =>
+                {
+                    BindingManagerBase bm = b.BindingManagerBase;
+                    DataRowView current = bm == null || bm.Count == 0 ? null : bm.Current as DataRowView;
+                    if (reading || e.Column.ColumnName != column || current == null || current.Row != e.Row) return;
+                    reading = true;
+                    try { b.ReadValue(); }
+                    finally { reading = false; }
+                };
             }
         }
     }

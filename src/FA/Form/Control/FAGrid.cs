@@ -27,17 +27,14 @@ namespace FA.Form.Control
             base.OnCellBeginEdit(e);
         }
 
-        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        protected override void OnRowAdded(RowColEventArgs e)
         {
-            base.OnUserAddedRow(e);
-            // e.Row is the next empty row; the line being added is the one above it.
-            if (AfterAddRow != null) AfterAddRow(this, new RowColEventArgs(e.Row.Index, Col));
+            if (AfterAddRow != null) AfterAddRow(this, e);
         }
 
-        protected override void OnUserDeletedRow(DataGridViewRowEventArgs e)
+        protected override void OnRowDeleted(RowColEventArgs e)
         {
-            base.OnUserDeletedRow(e);
-            if (AfterDeleteRow != null) AfterDeleteRow(this, new RowColEventArgs(e.Row.Index + 1, Col));
+            if (AfterDeleteRow != null) AfterDeleteRow(this, e);
         }
     }
 }

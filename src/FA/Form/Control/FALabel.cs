@@ -16,9 +16,10 @@ namespace FA.Form.Control
             get { return value; }
             set
             {
+                bool changed = !Equals(value, this.value);
                 this.value = value;
                 Text = FA.Global.Public.Get_String(value);
-                if (ValueChanged != null) ValueChanged(this, EventArgs.Empty);
+                if (changed && ValueChanged != null) ValueChanged(this, EventArgs.Empty);
             }
         }
 

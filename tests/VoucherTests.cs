@@ -1,0 +1,89 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using FA.Form.Control;
+using Xunit;
+using vl = voucherlib.voucherlib;
+
+namespace tests
+{
+    /// <summary>The voucher's commands through the toolbar and the form.</summary>
+    public class VoucherTests
+    {
+        private static void Click(App app, string command)
+        {
+            ToolStrip bar = app.Form.Controls.OfType<ToolStrip>().First(t => !(t is StatusStrip));
+            bar.Items[command].PerformClick();
+        }
+
+        [Fact]
+        public void TheToolbarMovesThroughTheVouchers()
+        {
+            using (App app = new App())
+            {
+                App.Ui(() =>
+                {
+                    Click(app, "Next");
+                    Assert.Equal("0001", app.Find<FATextBoxPadL>("txtSo_Ct").Text);
+                    Assert.Equal(1, vl.ListDataViews[1].Count);
+                    Assert.Equal("VT01", vl.ListDataViews[1][0]["ma_vt"]);
+                    Click(app, "First");
+                    Assert.Equal("0002", app.Find<FATextBoxPadL>("txtSo_Ct").Text);
+                    Assert.Equal(2, vl.ListDataViews[1].Count);
+                });
+            }
+        }
+
+        [Fact]
+        public void ANewVoucherIsEnteredAndSaved()
+        {
+            using (App app = new App())
+            {
+                App.Ui(() =>
+                {
+                    Click(app, "New");
+                    Assert.Equal('A', vl.M_MODE);
+                    Assert.Equal("0003", app.Find<FATextBoxPadL>("txtSo_Ct").Text);
+                    App.TypeBox(app.Find<FATextBox>("txtMa_Kho"), "K01");
+                    App.TypeBox(app.Find<FATextBox>("txtMa_Khon"), "K02");
+                    App.TypeBox(app.Find<FATextBox>("txtMa_kh"), "KH01");
+                    Assert.Equal("Kho sản xuất", app.Find<FALabel>("txtTen_khon").Text);
+                    App.TypeBox(app.Find<FADateTimeFormula>("txtThoi_gian_ch"), "1d12h");
+                    App.TypeBox(app.Find<FADateTime>("txtNgay_Ct"), "10/12/2026");
+                    Assert.Equal(new DateTime(2026, 12, 11, 12, 0, 0), vl.drvPh["ngay_ch"]);
+                    Assert.Equal(new DateTime(2026, 12, 10), vl.drvPh["ngay_nh"]);
+
+                    FAGrid grid = vl.ListGridDetails[0];
+                    App.Press(grid, Keys.Insert);
+                    App.Type(grid, 1, "ma_vt", "VT01");
+                    DataRowView line = (DataRowView)grid.Rows[1].DataSource;
+                    Assert.Equal("Bột mì", line["ten_vt"]);
+                    Assert.Equal("1521", line["tk_vt"]);
+                    Assert.Equal(490m, line["ton13"]);
+                    App.Type(grid, 1, "dvt", "BAO");
+                    Assert.Equal(50m, line["he_so"]);
+                    App.Type(grid, 1, "gia_nt", "12.5");
+                    App.Type(grid, 1, "so_luong", "3");
+                    Assert.Equal(38m, line["tien_nt"]);
+                    Assert.Equal(150m, line["so_luong0"]);
+                    App.Press(grid, Keys.Down);
+                    App.Type(grid, 2, "ma_vt", "VT02");
+                    App.Type(grid, 2, "so_luong", "2");
+                    app.Find<FACombo>("cboAction").SelectedIndex = 2;
+                    Assert.Equal(2m, ((DataRowView)grid.Rows[2].DataSource)["sl_duyet"]);
+                    Assert.Equal(5m, vl.drvPh["t_so_luong"]);
+
+                    Click(app, "Save");
+                    Assert.Equal('U', vl.M_MODE);
+                });
+                DataTable lines = app.Sql("SELECT c.ma_kho, c.ma_khon, c.so_luong, c.tien_nt FROM ct95 c JOIN ph95 h ON h.stt_rec = c.stt_rec WHERE h.so_ct = '0003' ORDER BY c.ln");
+                Assert.Equal(2, lines.Rows.Count);
+                Assert.Equal("K01", lines.Rows[1]["ma_kho"]);
+                Assert.Equal("K02", lines.Rows[1]["ma_khon"]);
+                Assert.Equal(38m, lines.Rows[0]["tien_nt"]);
+                Assert.Equal("KH01", app.Scalar("SELECT ma_kh FROM ph95 WHERE so_ct = '0003'"));
+            }
+        }
+    }
+}
