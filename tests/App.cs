@@ -144,9 +144,9 @@ namespace tests
                 try { action(); }
                 catch (Exception e) { error = e; }
             });
-            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
             answers.Clear();
-            Assert.Null(unexpected);
+            if (unexpected != null) throw new Xunit.Sdk.XunitException("Dialog " + unexpected);
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
 
         private static void StartUiThread()
@@ -175,7 +175,12 @@ namespace tests
             {
                 if (!f.Modal || !f.Visible || answered.Contains(f)) continue;
                 answered.Add(f);
-                if (answers.Count > 0) answers.Dequeue()(f);
+                if (answers.Count > 0)
+                {
+                    try { answers.Dequeue()(f); }
+                    catch (Exception e) { unexpected = f.Text + ": " + e; }
+                    if (f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.Cancel;
+                }
                 else
                 {
                     unexpected = f.Text + ": " + (f.GetType().Name == "MessageBoxForm" ? MessageText(f) : "");

@@ -11,7 +11,7 @@ namespace tests
     /// <summary>The voucher's commands through the toolbar and the form.</summary>
     public class VoucherTests
     {
-        private static void Click(App app, string command)
+        public static void Click(App app, string command)
         {
             ToolStrip bar = app.Form.Controls.OfType<ToolStrip>().First(t => !(t is StatusStrip));
             bar.Items[command].PerformClick();
@@ -83,6 +83,95 @@ namespace tests
                 Assert.Equal("K02", lines.Rows[1]["ma_khon"]);
                 Assert.Equal(38m, lines.Rows[0]["tien_nt"]);
                 Assert.Equal("KH01", app.Scalar("SELECT ma_kh FROM ph95 WHERE so_ct = '0003'"));
+            }
+        }
+
+        [Fact]
+        public void SavesWithAnEmptyNumberOrAnUnknownItemAlertAndWriteNothing()
+        {
+            using (App app = new App())
+            {
+                string alert = null;
+                App.Ui(() =>
+                {
+                    Click(app, "New");
+                    App.TypeBox(app.Find<FATextBoxPadL>("txtSo_Ct"), "");
+                    App.Answer(f => { alert = App.MessageText(f); f.DialogResult = DialogResult.OK; });
+                    Click(app, "Save");
+                    Assert.Equal("Số chứng từ không được để trống!", alert);
+                    Assert.Equal('A', vl.M_MODE);
+
+                    App.TypeBox(app.Find<FATextBoxPadL>("txtSo_Ct"), "0003");
+                    FAGrid grid = vl.ListGridDetails[0];
+                    App.Press(grid, Keys.Insert);
+                    ((DataRowView)grid.Rows[1].DataSource)["ma_vt"] = "VT99";
+                    ((DataRowView)grid.Rows[1].DataSource)["dvt"] = "KG";
+                    App.Answer(f => { alert = App.MessageText(f); f.DialogResult = DialogResult.OK; });
+                    Click(app, "Save");
+                    Assert.Equal("Mã vật tư VT99 không có trong danh mục!", alert);
+                });
+                Assert.Equal(2L, app.Scalar("SELECT COUNT(*) FROM ph95"));
+            }
+        }
+
+        [Fact]
+        public void EditSavesChangesAndCancelDropsThem()
+        {
+            using (App app = new App())
+            {
+                App.Ui(() =>
+                {
+                    Click(app, "Edit");
+                    Assert.True(app.Find<FATextBox>("txtDien_Giai").Enabled);
+                    App.TypeBox(app.Find<FATextBox>("txtDien_Giai"), "Đã sửa");
+                    Click(app, "Save");
+                    Click(app, "Edit");
+                    App.TypeBox(app.Find<FATextBox>("txtDien_Giai"), "Bỏ đi");
+                    App.Type(vl.ListGridDetails[0], 1, "so_luong", "99");
+                    Click(app, "Cancel");
+                    Assert.Equal("Đã sửa", app.Find<FATextBox>("txtDien_Giai").Text);
+                    Assert.Equal(20m, vl.ListDataViews[1][0]["so_luong"]);
+                    Assert.False(app.Find<FATextBox>("txtDien_Giai").Enabled);
+                });
+                Assert.Equal("Đã sửa", app.Scalar("SELECT dien_giai FROM ph95 WHERE so_ct = '0002'"));
+                Assert.Equal(20m, app.Scalar("SELECT so_luong FROM ct95 WHERE stt_rec = 'LDC000000002' AND ln = 1"));
+            }
+        }
+
+        [Fact]
+        public void AUserWithoutTheEditRightGetsNoEditableField()
+        {
+            using (App app = new App("viewer"))
+            {
+                App.Ui(() =>
+                {
+                    Click(app, "Edit");
+                    Click(app, "New");
+                    Assert.Equal('U', vl.M_MODE);
+                    Assert.False(app.Find<FATextBox>("txtMa_Kho").Enabled);
+                    Assert.False(vl.ListGridDetails[0].AllowEditing);
+                });
+            }
+        }
+
+        [Fact]
+        public void ACurrencyBringsItsRateAndARateChangesTheAmounts()
+        {
+            using (App app = new App())
+            {
+                App.Ui(() =>
+                {
+                    Click(app, "Edit");
+                    App.TypeBox(app.Find<FATextBox>("txtMa_Nt"), "USD");
+                    Assert.Equal(25000m, vl.Ty_Gia);
+                    Assert.Equal("Giá USD", vl.ListGridDetails[0].Cols["gia_nt"].Caption);
+                    Assert.True(vl.ListGridDetails[0].Cols["tien"].Visible);
+                    App.Type(vl.ListGridDetails[0], 1, "gia_nt", "2");
+                    Assert.Equal(50000m, vl.ListDataViews[1][0]["gia"]);
+                    App.TypeBox(app.Find<FANumericTyGia>("txtTy_Gia"), "24000");
+                    Assert.Equal(24000m, vl.drvPh["ty_gia"]);
+                    Assert.Equal(48000m, vl.ListDataViews[1][0]["gia"]);
+                });
             }
         }
     }

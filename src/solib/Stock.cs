@@ -20,12 +20,13 @@ namespace solib
                 "SELECT SUM(ton) FROM ton WHERE ma_vt = @p0 AND inlist(ma_kho, @p1)", ma_vt, ma_kho));
         }
 
-        /// <summary>Shows, for each warehouse, the item's quantity on hand at the date in the line's unit.</summary>
+        /// <summary>Shows, for each warehouse, the item's quantity on hand at the date in the line's unit
+        /// (rounded as quantities are).</summary>
         public static void ItemAvailability(string ma_vt, string dvt, decimal he_so, DateTime date)
         {
-            System.Data.DataTable dt = Sql.SQLExecute(Public.cn, "SELECT s.ma_kho, k.ten_kho, @p1 AS dvt, SUM(s.sl_nhap - s.sl_xuat) / @p2 AS so_luong"
+            System.Data.DataTable dt = Sql.SQLExecute(Public.cn, "SELECT s.ma_kho, k.ten_kho, @p1 AS dvt, ROUND(SUM(s.sl_nhap - s.sl_xuat) / @p2, @p4) AS so_luong"
                 + " FROM stockio s LEFT JOIN dmkho k ON k.ma_kho = s.ma_kho WHERE s.ma_vt = @p0 AND s.ngay_ct <= @p3"
-                + " GROUP BY s.ma_kho, k.ten_kho ORDER BY s.ma_kho", ma_vt, dvt, he_so == 0 ? 1 : he_so, date);
+                + " GROUP BY s.ma_kho, k.ten_kho ORDER BY s.ma_kho", ma_vt, dvt, he_so == 0 ? 1 : he_so, date, Options.Int("M_ROUND_SL"));
             using (frmList f = new frmList(SysMessage.Str("M01") + ": " + ma_vt, dt.DefaultView))
                 f.ShowDialog();
         }

@@ -287,6 +287,7 @@ namespace voucherlib
             ListGridDetails[0].CancelEdit();
             dsVoucher.RejectChanges();
             M_MODE = 'U';
+            cmPh.Refresh();
             cmPh_PositionChanged(null, null);
         }
 

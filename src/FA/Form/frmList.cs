@@ -48,6 +48,8 @@ namespace FA.Form
                 grid.CurrentCellChanged += delegate { ShowDetail(); };
             }
             Controls.Add(buttons);
+            Controls.Add(grid);
+            grid.CurrentCellChanged += delegate { Current = CurrentRow(); };
             grid.BringToFront();
             ShowDetail();
         }
@@ -69,14 +71,16 @@ namespace FA.Form
         private void ShowDetail()
         {
             if (detail == null) return;
-            DataRowView row = Current;
+            DataRowView row = CurrentRow();
             detail.RowFilter = key + " = '" + (row == null ? "" : FA.Global.Public.Get_String(row[key]).Replace("'", "''")) + "'";
         }
 
-        /// <summary>The row the list is on, or null.</summary>
-        public DataRowView Current
+        /// <summary>The row the list is on (once closed: was on), or null.</summary>
+        public DataRowView Current { get; private set; }
+
+        private DataRowView CurrentRow()
         {
-            get { return grid.CurrentRow == null ? null : grid.CurrentRow.DataBoundItem as DataRowView; }
+            return grid.CurrentRow == null ? null : grid.CurrentRow.DataBoundItem as DataRowView;
         }
 
         protected override void OnShown(EventArgs e)
