@@ -298,9 +298,15 @@ namespace voucherlib
             cmPh_PositionChanged(null, null);
         }
 
+        /// <summary>Prints through the form, which limits the headers to the voucher printed; then all the
+        /// vouchers are shown again, on that one.</summary>
         public static void Print()
         {
-            if (drvPh != null) Call("Print");
+            if (drvPh == null) return;
+            string stt_rec = curVoucherID;
+            Call("Print");
+            ListDataViews[0].RowFilter = "";
+            MoveTo(stt_rec);
         }
 
         public static void Search()
