@@ -180,7 +180,7 @@ INSERT INTO griddef VALUES
     ('LDC', 'ct95', 1, 'ma_vt', 'Mã vật tư', 'Item', 80, '', true, true),
     ('LDC', 'ct95', 2, 'ten_vt', 'Tên vật tư', 'Item name', 160, '', false, false),
     ('LDC', 'ct95', 3, 'dvt', 'Đvt', 'Unit', 45, '', true, true),
-    ('LDC', 'ct95', 4, 'he_so', 'Hệ số', 'Factor', 50, '', false, false),
+    ('LDC', 'ct95', 4, 'he_so', 'Hệ số', 'Factor', 50, 'SL', false, false),
     ('LDC', 'ct95', 5, 'ton13', 'Tồn kho', 'On hand', 70, 'SL', false, false),
     ('LDC', 'ct95', 6, 'so_luong', 'Số lượng', 'Quantity', 70, 'SL', true, false),
     ('LDC', 'ct95', 7, 'gia_nt', 'Giá', 'Price', 80, 'GIA_NT', true, false),

@@ -53,7 +53,9 @@ namespace ReportRenderer
             {
                 f.Text = Path.GetFileName(FileName);
                 f.Size = new System.Drawing.Size(800, 600);
-                f.Controls.Add(new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill, Text = Render() });
+                TextBox text = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill, Text = Render() };
+                f.Controls.Add(text);
+                f.Shown += delegate { text.Select(0, 0); };
                 f.ShowDialog(owner);
             }
         }

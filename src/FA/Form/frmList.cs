@@ -54,6 +54,14 @@ namespace FA.Form
             ShowDetail();
         }
 
+        /// <summary>Enter picks the current row, as OK does.</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData != Keys.Enter) return base.ProcessCmdKey(ref msg, keyData);
+            DialogResult = DialogResult.OK;
+            return true;
+        }
+
         private void Setup(DataGridView g, DataView view)
         {
             g.Dock = DockStyle.Fill;
