@@ -45,13 +45,11 @@ namespace FA.Form
                 gridDetail.Dock = DockStyle.Bottom;
                 gridDetail.Height = 190;
                 Controls.Add(gridDetail);
-                grid.CurrentCellChanged += delegate { ShowDetail(); };
             }
             Controls.Add(buttons);
             Controls.Add(grid);
-            grid.CurrentCellChanged += delegate { Current = CurrentRow(); };
+            grid.CurrentCellChanged += delegate { Current = CurrentRow(); ShowDetail(); };
             grid.BringToFront();
-            ShowDetail();
         }
 
         /// <summary>Enter picks the current row, as OK does.</summary>
