@@ -106,6 +106,15 @@ namespace tests
             grid.EndEdit();
         }
 
+        /// <summary>Clicks a cell of the lines grid with the mouse.</summary>
+        public static void Click(FAGrid grid, int row, string column)
+        {
+            System.Drawing.Rectangle r = grid.GetCellDisplayRectangle(((DataGridView)grid).Columns[column].Index, row - 1, false);
+            IntPtr xy = (IntPtr)((r.Y + r.Height / 2) << 16 | (r.X + r.Width / 2));
+            Invoke(grid, typeof(Control), "WndProc", Message.Create(grid.Handle, 0x201, (IntPtr)1, xy));
+            Invoke(grid, typeof(Control), "WndProc", Message.Create(grid.Handle, 0x202, IntPtr.Zero, xy));
+        }
+
         /// <summary>Presses a key in the lines grid.</summary>
         public static void Press(FAGrid grid, Keys key)
         {

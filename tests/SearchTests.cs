@@ -59,7 +59,7 @@ namespace tests
         }
 
         [Fact]
-        public void NoMatchAlertsAndKeepsWhatWasShown()
+        public void AUserWithoutTheReadRightStartsAndSearchesAmongTheirOwnVouchersOnly()
         {
             using (App app = new App("viewer"))
             {
@@ -67,14 +67,47 @@ namespace tests
                 bool ownOnly = false;
                 App.Ui(() =>
                 {
+                    Assert.Equal(0, vl.cmPh.Count);
                     App.Answer(f => { ownOnly = !f.Controls.Find("txtLoc_NSD", true)[0].Enabled; Search()(f); },
                         f => { alert = App.MessageText(f); f.DialogResult = DialogResult.OK; });
                     VoucherTests.Click(app, "Search");
-                    Assert.Equal(2, vl.cmPh.Count);
-                    Assert.Equal("0002", app.Find<FATextBoxPadL>("txtSo_Ct").Text);
+                    Assert.Equal(0, vl.cmPh.Count);
+                    Assert.Equal("", app.Find<FATextBoxPadL>("txtSo_Ct").Text);
                 });
                 Assert.True(ownOnly);
                 Assert.Equal("Không có chứng từ nào thỏa mãn điều kiện tìm kiếm!", alert);
+            }
+        }
+
+        [Fact]
+        public void ANewVoucherIsFoundByItsTransactionType()
+        {
+            using (App app = new App())
+            {
+                App.Ui(() =>
+                {
+                    VoucherTests.Click(app, "New");
+                    VoucherTests.Click(app, "Save");
+                    App.Answer(f => { ((FACombo)f.Controls.Find("txtMa_gd", true)[0]).SelectedValue = "1"; Search("txtSo_Ct1", "0003")(f); });
+                    VoucherTests.Click(app, "Search");
+                    Assert.Equal("0003", app.Find<FATextBoxPadL>("txtSo_Ct").Text);
+                });
+            }
+        }
+
+        [Fact]
+        public void LinesCanBeEditedAfterASearch()
+        {
+            using (App app = new App())
+            {
+                App.Ui(() =>
+                {
+                    App.Answer(Search("txtMa_Vt", "VT03"));
+                    VoucherTests.Click(app, "Search");
+                    VoucherTests.Click(app, "Edit");
+                    App.Type(vl.ListGridDetails[0], 1, "so_luong", "7");
+                    Assert.Equal(600000m, vl.drvPh["t_tien_nt"]);
+                });
             }
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -17,6 +18,17 @@ namespace tests
         private static decimal Ton(App app, string ma_kho, string ma_vt)
         {
             return (decimal)app.Scalar("SELECT ton FROM ton WHERE ma_kho = @p0 AND ma_vt = @p1", ma_kho, ma_vt);
+        }
+
+        /// <summary>The processes that this test host started and that still run.</summary>
+        private static int[] Children()
+        {
+            string me = System.Diagnostics.Process.GetCurrentProcess().Id.ToString();
+            List<int> ids = new List<int>();
+            foreach (string id in Directory.GetDirectories("/proc").Select(Path.GetFileName).Where(d => d.All(char.IsDigit)))
+                try { if (File.ReadAllText("/proc/" + id + "/stat").Split(')').Last().Split(' ')[2] == me) ids.Add(int.Parse(id)); }
+                catch (IOException) { } // ended meanwhile
+            return ids.ToArray();
         }
 
         [Fact]
@@ -40,9 +52,10 @@ namespace tests
                 {
                     VoucherTests.Click(app, "Edit");
                     App.Type(vl.ListGridDetails[0], 1, "so_luong", "3");
+                    App.Type(vl.ListGridDetails[0], 1, "dvt", "BAO");
                     VoucherTests.Click(app, "Save");
                 });
-                Assert.Equal(487m, Ton(app, "K01", "VT01"));
+                Assert.Equal(340m, Ton(app, "K01", "VT01"));
                 Assert.Equal(2L, app.Scalar("SELECT COUNT(*) FROM stockio WHERE stt_rec = 'LDC000000003'"));
                 App.Ui(() =>
                 {
@@ -52,6 +65,27 @@ namespace tests
                 });
                 Assert.Equal(0L, app.Scalar("SELECT COUNT(*) FROM stockio WHERE stt_rec = 'LDC000000003'"));
                 Assert.Equal(490m, Ton(app, "K01", "VT01"));
+            }
+        }
+
+        [Fact]
+        public void F5OnAClickedLineShowsItsStockInBrowseMode()
+        {
+            using (App app = new App())
+            {
+                string[] figures = null;
+                App.Ui(() =>
+                {
+                    FAGrid grid = vl.ListGridDetails[0];
+                    App.Click(grid, 1, "ten_vt");
+                    App.Answer(App.Close(DialogResult.Cancel));
+                    App.Press(grid, Keys.F5);
+                    App.Click(grid, 2, "ten_vt");
+                    Assert.True(grid.Focused);
+                    App.Answer(f => { figures = frmList.dv.Cast<DataRowView>().Select(r => r["ma_kho"] + "=" + r["so_luong"]).ToArray(); f.DialogResult = DialogResult.OK; });
+                    App.Press(grid, Keys.F5);
+                });
+                Assert.Equal(new[] { "K01=995.000", "K02=5.000" }, figures);
             }
         }
 
@@ -118,6 +152,7 @@ namespace tests
                 string log = Path.Combine(FA.Global.Public.AppPath, "insd.log");
                 File.Delete(log);
                 string[] figures = null;
+                int[] before = Children();
                 App.Ui(() =>
                 {
                     MenuItem functions = app.Form.Menu.MenuItems[0];
@@ -131,7 +166,7 @@ namespace tests
                 Assert.Equal(new[] { "K01=280.000", "K02=20.000" }, figures);
                 for (int i = 0; i < 100 && !File.Exists(log); i++) Thread.Sleep(100);
                 Thread.Sleep(300);
-                System.Diagnostics.Process.Start("pkill", "-f insd6.exe").WaitForExit();
+                foreach (int id in Children().Except(before)) System.Diagnostics.Process.GetProcessById(id).Kill();
                 Assert.Equal("insd6.exe VT02 #", File.ReadAllText(log).Trim());
             }
         }

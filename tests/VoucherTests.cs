@@ -161,6 +161,8 @@ namespace tests
             {
                 App.Ui(() =>
                 {
+                    Click(app, "Next");
+                    Click(app, "Previous");
                     Click(app, "Edit");
                     App.TypeBox(app.Find<FATextBox>("txtMa_Nt"), "USD");
                     Assert.Equal(25000m, vl.Ty_Gia);
@@ -171,6 +173,68 @@ namespace tests
                     App.TypeBox(app.Find<FANumericTyGia>("txtTy_Gia"), "24000");
                     Assert.Equal(24000m, vl.drvPh["ty_gia"]);
                     Assert.Equal(48000m, vl.ListDataViews[1][0]["gia"]);
+                });
+            }
+        }
+
+        [Fact]
+        public void SaveTakesTheTextBeingTypedInTheFocusedBox()
+        {
+            using (App app = new App())
+            {
+                App.Ui(() =>
+                {
+                    Click(app, "Edit");
+                    FATextBox box = app.Find<FATextBox>("txtDien_Giai");
+                    box.Focus();
+                    box.Text = "Chuyển gấp";
+                    Click(app, "Save");
+                    Assert.Equal('U', vl.M_MODE);
+                });
+                Assert.Equal("Chuyển gấp", app.Scalar("SELECT dien_giai FROM ph95 WHERE so_ct = '0002'"));
+            }
+        }
+
+        [Fact]
+        public void BrowsingLeavesTheCustomerAndRateBoxesDisabledAndTheRowsUnchanged()
+        {
+            using (App app = new App())
+            {
+                App.Ui(() =>
+                {
+                    Click(app, "Edit");
+                    App.TypeBox(app.Find<FATextBox>("txtMa_Nt"), "USD");
+                    Click(app, "Save");
+                    Click(app, "Next");
+                    Click(app, "Previous");
+                    Assert.Equal("USD", vl.Ma_Nt);
+                    Assert.False(app.Find<FANumericTyGia>("txtTy_Gia").Enabled);
+                    Assert.False(app.Find<FATextBox>("txtMa_kh").Enabled);
+                    Assert.False(vl.dsVoucher.HasChanges());
+                });
+            }
+        }
+
+        [Fact]
+        public void NewAndEditStartWithTheFirstAction()
+        {
+            using (App app = new App())
+            {
+                App.Ui(() =>
+                {
+                    Click(app, "Edit");
+                    FACombo action = app.Find<FACombo>("cboAction");
+                    action.SelectedIndex = 2;
+                    Click(app, "Cancel");
+                    Click(app, "New");
+                    Assert.Equal(0, action.SelectedIndex);
+                    App.Press(vl.ListGridDetails[0], Keys.Insert);
+                    App.Type(vl.ListGridDetails[0], 1, "so_luong", "4");
+                    Assert.Equal(DBNull.Value, vl.ListDataViews[1][0]["sl_duyet"]);
+                    Click(app, "Cancel");
+                    action.SelectedIndex = 2;
+                    Click(app, "Edit");
+                    Assert.Equal(0, action.SelectedIndex);
                 });
             }
         }

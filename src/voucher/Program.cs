@@ -9,8 +9,9 @@ namespace voucher
 {
     public static class Program
     {
-        /// <summary>Opens the database from the settings, reads the newest vouchers and makes the voucher
-        /// form (not yet shown).</summary>
+        /// <summary>Opens the database from the settings, reads the newest vouchers that the search would
+        /// show the user (units of the user's branch rights; only the user's own without the read right)
+        /// and makes the voucher form (not yet shown).</summary>
         public static voucher Start(NameValueCollection settings)
         {
             Public.Open(settings);
@@ -19,7 +20,10 @@ namespace voucher
             voucherlib.voucherlib.M_MODE = 'U';
             voucherlib.voucherlib.boDmct = new solib.DmCt(voucherlib.voucherlib.Ma_Ct);
             Inctto1 bo = new Inctto1();
-            bo.PhWhere = voucherlib.voucherlib.GetPhWhere("1=1");
+            string where = string.Format("inlist(ma_dvcs,'{0}')", SmRightsLib.VoucherRights.GetBranchRights());
+            if (!SmRightsLib.Security.CheckRights("read") && !Session.Is_Admin)
+                where += string.Format(" AND user_id0 = {0}", Session.CurrUserId);
+            bo.PhWhere = voucherlib.voucherlib.GetPhWhere(where);
             bo.PhOrder = "ngay_ct DESC, so_ct DESC";
             bo.CtOrder = "ln";
             bo.First = 20;

@@ -422,6 +422,7 @@ namespace voucher
                     {
                         drv["dvt"] = dvt = Public.Get_String(luDvt.drvReturn["dvt"]);
                         drv["he_so"] = he_so = Public.Get_Decimal(luDvt.drvReturn["he_so"]);
+                        UpdateQtyBaseAndOutstanding(drv);
                     }
                     break;
                 #endregion
@@ -597,6 +598,7 @@ namespace voucher
                 ((voucher)voucherlib.voucherlib.frmVoucher).txtDien_Giai.Enabled = false;
                 ((voucher)voucherlib.voucherlib.frmVoucher).txtMa_Kho.Enabled = false;
                 ((voucher)voucherlib.voucherlib.frmVoucher).txtMa_Khon.Enabled = false;
+                ((voucher)voucherlib.voucherlib.frmVoucher).txtMa_kh.Enabled = false;
                 ((voucher)voucherlib.voucherlib.frmVoucher).txtSo_Ct.ReadOnly = true;
                 ((voucher)voucherlib.voucherlib.frmVoucher).txtOng_ba.Enabled = false;
                 ((voucher)voucherlib.voucherlib.frmVoucher).txtDia_chi.Enabled = false;
@@ -626,6 +628,7 @@ namespace voucher
                 ((voucher)voucherlib.voucherlib.frmVoucher).txtDien_Giai.Enabled = true;
                 ((voucher)voucherlib.voucherlib.frmVoucher).txtMa_Kho.Enabled = true;
                 ((voucher)voucherlib.voucherlib.frmVoucher).txtMa_Khon.Enabled = true;
+                ((voucher)voucherlib.voucherlib.frmVoucher).txtMa_kh.Enabled = true;
                 ((voucher)voucherlib.voucherlib.frmVoucher).txtSo_Ct.ReadOnly = false;
                 ((voucher)voucherlib.voucherlib.frmVoucher).txtOng_ba.Enabled = true;
                 ((voucher)voucherlib.voucherlib.frmVoucher).txtDia_chi.Enabled = true;

@@ -36,6 +36,7 @@ namespace voucherlib
         /// <summary>'U' browse, 'A' add, 'E' edit.</summary>
         public static char M_MODE = 'U';
         public static C1TextBox txtTy_Gia;
+        public static FACombo cboAction;
 
         private static readonly List<string> requiredColumns = new List<string>();
         private static ToolStrip toolbar;
@@ -108,7 +109,6 @@ namespace voucherlib
             ListDataViews[1].RowFilter = "stt_rec = '" + curVoucherID.Replace("'", "''") + "'";
             Call("vCaptionRefresh");
             Call("vTextRefresh");
-            Call("EDFC");
             RefreshToolbar();
         }
 
@@ -182,9 +182,11 @@ namespace voucherlib
             combo.List = list;
         }
 
-        /// <summary>The voucher type's actions (table actions), valued 0, 1, 2, ... in their order.</summary>
+        /// <summary>The voucher type's actions (table actions), valued 0, 1, 2, ... in their order; New and
+        /// Edit start with the first.</summary>
         public static void frmVoucher_Init_Actions(FACombo combo)
         {
+            cboAction = combo;
             DataTable dt = Sql.SQLExecute(Public.syscn, "SELECT name, name2 FROM actions WHERE ma_ct = @p0 ORDER BY ord", Ma_Ct);
             FAList[] list = new FAList[dt.Rows.Count];
             for (int i = 0; i < list.Length; i++)
@@ -240,7 +242,7 @@ namespace voucherlib
 
         #region Commands
         /// <summary>Adds a new voucher (with a new stt_rec, today's dates, the base currency, the default
-        /// status and the next number) and shows it in add mode.</summary>
+        /// status, the type's active transaction type and the next number) and shows it in add mode.</summary>
         public static void New()
         {
             if (!Security.CheckRights("add")) return;
@@ -255,10 +257,12 @@ namespace voucherlib
             drv["ma_nt"] = Options.Str("M_MA_NT0");
             drv["ty_gia"] = 1;
             drv["status"] = boDmct.M_Status;
+            drv["ma_gd"] = Sql.SQLExecuteScalar(Public.syscn, "SELECT MIN(ma_gd) FROM dmmagd WHERE ma_ct = @p0 AND status = '1'", Ma_Ct);
             drv["so_ct"] = boDmct.NextNumber();
             drv.EndEdit();
+            cboAction.SelectedIndex = 0;
+            MoveTo(stt_rec); // shown before add mode: the values it puts in the boxes are no user's changes
             M_MODE = 'A';
-            MoveTo(stt_rec);
             Call("AddNew");
             ModeChanged();
         }
@@ -266,14 +270,20 @@ namespace voucherlib
         public static void Edit()
         {
             if (drvPh == null || !Security.CheckRights("edit")) return;
-            if ((bool)Call("Edit")) M_MODE = 'E';
+            if ((bool)Call("Edit"))
+            {
+                M_MODE = 'E';
+                cboAction.SelectedIndex = 0;
+            }
             ModeChanged();
         }
 
-        /// <summary>Commits the pending edit and saves through the form; tells why a save failed.</summary>
+        /// <summary>Takes the value being typed in the focused box, commits the pending edit and saves
+        /// through the form; tells why a save failed.</summary>
         public static void Save()
         {
             if (M_MODE == 'U') return;
+            ListGridDetails[0].Focus(); // a toolbar click leaves the focus in the box: leaving it takes its value
             cmPh.EndCurrentEdit();
             ListGridDetails[0].EndEdit();
             if ((bool)Call("Save") && boVoucher.Exception != null) Msg.Alert(boVoucher.Exception.Message);
@@ -283,10 +293,10 @@ namespace voucherlib
         /// <summary>Drops the unsaved changes and returns to browsing.</summary>
         public static void Cancel()
         {
+            M_MODE = 'U'; // first: the values put back in the boxes are no user's changes
             cmPh.CancelCurrentEdit();
             ListGridDetails[0].CancelEdit();
             dsVoucher.RejectChanges();
-            M_MODE = 'U';
             cmPh.Refresh();
             cmPh_PositionChanged(null, null);
         }
