@@ -94,25 +94,5 @@ namespace tests
                 });
             }
         }
-
-        [Fact]
-        public void TheCustomerIsLookedUpOnlyWhenItsValueChanges()
-        {
-            using (App app = new App())
-            {
-                App.Ui(() =>
-                {
-                    VoucherTests.Click(app, "New");
-                    App.TypeBox(app.Find<FATextBox>("txtMa_Nt"), "USD");
-                    FATextBox box = app.Find<FATextBox>("txtMa_kh");
-                    App.TypeBox(box, "");
-                    App.Press(vl.ListGridDetails[0], Keys.Insert);
-                    App.Type(vl.ListGridDetails[0], 1, "gia_nt", "2");
-                    App.Answer(Pick("ma_kh", "KH02"));
-                    App.TypeBox(box, "KH0");
-                    Assert.Equal("Công ty Hoàng Hà", app.Find<FALabel>("txtTen_kh").Text);
-                });
-            }
-        }
     }
 }

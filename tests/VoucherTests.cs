@@ -238,5 +238,22 @@ namespace tests
                 });
             }
         }
+
+        [Fact]
+        public void ApprovingTheLinesAloneSavesThemAndReturnsToBrowsing()
+        {
+            using (App app = new App())
+            {
+                App.Ui(() =>
+                {
+                    Click(app, "Edit");
+                    app.Find<FACombo>("cboAction").SelectedIndex = 2;
+                    Click(app, "Save");
+                    Assert.Equal('U', vl.M_MODE);
+                });
+                DataTable lines = app.Sql("SELECT c.sl_duyet = c.so_luong AND c.app_yn_i = 1 AS ok FROM ct95 c JOIN ph95 h ON h.stt_rec = c.stt_rec WHERE h.so_ct = '0002'");
+                Assert.Equal(new object[] { true, true }, lines.Rows.Cast<DataRow>().Select(r => r["ok"]));
+            }
+        }
     }
 }

@@ -925,7 +925,7 @@ namespace voucher
             this.txtMa_kh.Size = new System.Drawing.Size(96, 20);
             this.txtMa_kh.TabIndex = 238;
             this.txtMa_kh.Tag = "#NB#";
-            this.txtMa_kh.ValueChanged += new System.EventHandler(this.txtMa_kh_ValueChanged);
+            this.txtMa_kh.Validated += new System.EventHandler(this.txtMa_kh_ValueChanged);
             // 
             // txtTen_kh
             // 

@@ -130,7 +130,7 @@ namespace PELDERIX.Business
                         PELDERIX.Data.PostIO.Post(ph95);
 
                         // A line error is reported ahead of a header error, and AffectedRecords
-                        // ends up as the header count when both succeed.
+                        // ends up as the header count when headers were saved.
                         if (dtct95.Exception != null)
                         {
                             base.AffectedRecords = 0;
@@ -148,7 +148,7 @@ namespace PELDERIX.Business
                             base.AffectedRecords = 0;
                             throw dtph95.Exception;
                         }
-                        else
+                        else if (ph95 != null)
                             base.AffectedRecords = dtph95.AffectedRecords;
 
                         dsDataSet.Tables["ph95"].AcceptChanges();
