@@ -261,8 +261,8 @@ namespace voucherlib
             drv["so_ct"] = boDmct.NextNumber();
             drv.EndEdit();
             cboAction.SelectedIndex = 0;
-            MoveTo(stt_rec); // shown before add mode: the values it puts in the boxes are no user's changes
             M_MODE = 'A';
+            MoveTo(stt_rec);
             Call("AddNew");
             ModeChanged();
         }
@@ -293,10 +293,10 @@ namespace voucherlib
         /// <summary>Drops the unsaved changes and returns to browsing.</summary>
         public static void Cancel()
         {
-            M_MODE = 'U'; // first: the values put back in the boxes are no user's changes
             cmPh.CancelCurrentEdit();
             ListGridDetails[0].CancelEdit();
             dsVoucher.RejectChanges();
+            M_MODE = 'U';
             cmPh.Refresh();
             cmPh_PositionChanged(null, null);
         }
