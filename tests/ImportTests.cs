@@ -63,7 +63,7 @@ namespace tests
         }
 
         [Fact]
-        public void DefectiveLinesAreTakenIntoTheirOwnLinksAndCancelTakesNothing()
+        public void DefectiveLinesAreTakenIntoTheirOwnLinksBesideThePassedOnesAndTheirSlipsFreedOnDelete()
         {
             using (App app = new App())
             {
@@ -71,17 +71,31 @@ namespace tests
                 App.Ui(() =>
                 {
                     NewVoucher(app);
+                    App.Answer(App.Close(DialogResult.OK), Tick("QC01", 2, new decimal[3]));
+                    app.Form.RetrieveItemsFromQC2();
                     App.Answer(App.Close(DialogResult.OK), Tick("QC02", 2, offered));
                     app.Form.RetrieveItemsFromQC2NG();
-                    DataRowView line = vl.ListDataViews[1].Cast<DataRowView>().Single();
-                    Assert.Equal(new object[] { "VT02", 5m, "QCS000000002", 2, "QC02", System.DBNull.Value },
-                        new[] { line["ma_vt"], line["so_luong"], line["stt_rec_qc2b"], line["ln_qc2b"], line["so_ct_qc2b"], line["stt_rec_qc2"] });
+                    Assert.Equal(2, vl.ListDataViews[1].Count);
+                    App.Answer(App.Close(DialogResult.OK), Tick("QC01", 2, new decimal[3]));
+                    app.Form.RetrieveItemsFromQC2();
+                    Assert.Equal(2, vl.ListDataViews[1].Count);
+                    DataRowView line = vl.ListDataViews[1].Cast<DataRowView>().Single(r => r["stt_rec_qc2"] == System.DBNull.Value);
+                    Assert.Equal(new object[] { "VT02", 5m, "QCS000000002", 2, "QC02" },
+                        new[] { line["ma_vt"], line["so_luong"], line["stt_rec_qc2b"], line["ln_qc2b"], line["so_ct_qc2b"] });
                     Assert.Equal(new[] { 0m, 0m, 5m }, offered);
 
                     App.Answer(App.Close(DialogResult.OK), App.Close(DialogResult.Cancel));
                     app.Form.RetrieveItemsFromQC2NG();
-                    Assert.Equal(1, vl.ListDataViews[1].Count);
+                    Assert.Equal(2, vl.ListDataViews[1].Count);
+                    VoucherTests.Click(app, "Save");
                 });
+                app.Sql("UPDATE phqcsp SET status = '2'");
+                App.Ui(() =>
+                {
+                    App.Answer(f => f.DialogResult = DialogResult.Yes);
+                    VoucherTests.Click(app, "Delete");
+                });
+                Assert.Equal("1,1", app.Scalar("SELECT string_agg(status, ',' ORDER BY stt_rec) FROM phqcsp"));
             }
         }
     }

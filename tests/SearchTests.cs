@@ -65,11 +65,13 @@ namespace tests
             {
                 string alert = null;
                 bool ownOnly = false;
+                app.Sql("UPDATE ph95 SET user_id0 = 2, ma_dvcs = 'A02' WHERE stt_rec = 'LDC000000001'");
                 App.Ui(() =>
                 {
                     Assert.Equal(0, vl.cmPh.Count);
-                    App.Answer(f => { ownOnly = !f.Controls.Find("txtLoc_NSD", true)[0].Enabled; Search()(f); },
-                        f => { alert = App.MessageText(f); f.DialogResult = DialogResult.OK; });
+                    // "A", part of a unit's code, lists the units (cancelled, again as the search closes); 0001's unit A02 is not the user's
+                    App.Answer(f => { ownOnly = !f.Controls.Find("txtLoc_NSD", true)[0].Enabled; Search("txtMa_dvcs", "A")(f); },
+                        App.Close(DialogResult.Cancel), f => { alert = App.MessageText(f); f.DialogResult = DialogResult.OK; }, App.Close(DialogResult.Cancel));
                     VoucherTests.Click(app, "Search");
                     Assert.Equal(0, vl.cmPh.Count);
                     Assert.Equal("", app.Find<FATextBoxPadL>("txtSo_Ct").Text);

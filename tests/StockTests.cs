@@ -59,6 +59,16 @@ namespace tests
                 Assert.Equal(2L, app.Scalar("SELECT COUNT(*) FROM stockio WHERE stt_rec = 'LDC000000003'"));
                 App.Ui(() =>
                 {
+                    VoucherTests.Click(app, "Edit");
+                    App.TypeBox(app.Find<FATextBox>("txtMa_Khon"), "K03");
+                    App.Type(vl.ListGridDetails[0], 1, "dau_tuan", new string('W', 40));
+                    App.Answer(App.Close(DialogResult.OK));
+                    VoucherTests.Click(app, "Save");
+                    VoucherTests.Click(app, "Cancel");
+                });
+                Assert.Equal(0L, app.Scalar("SELECT COUNT(*) FROM stockio WHERE ma_kho = 'K03'"));
+                App.Ui(() =>
+                {
                     App.Answer(f => f.DialogResult = DialogResult.Yes);
                     VoucherTests.Click(app, "Delete");
                     Assert.Equal(2, vl.cmPh.Count);

@@ -112,8 +112,7 @@ namespace voucher
             // Ma_DVCS
             if (Public.Get_String(txtMa_dvcs.Value) != "")
                 sqlWhere += string.Format(Strings.GetWordNum(txtMa_dvcs.Tag.ToString(), 2, '#'), Quote(txtMa_dvcs.Value));
-            else
-                sqlWhere += string.Format(" AND inlist(ma_dvcs,'{0}')", branchRights);
+            sqlWhere += string.Format(" AND inlist(ma_dvcs,'{0}')", branchRights);
 
             // So_ct
             int max_length = Public.Get_Int(Sql.GetValue(Public.cn, "columns", "length", "trim(column_name) = 'so_ct'"));

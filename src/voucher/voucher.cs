@@ -109,13 +109,13 @@ namespace voucher
         }
         public  void ImportItemQC2()
         {
-            // Every current detail row is removed before importing. Any exception raised while
-            // deleting during the enumeration is swallowed, so the import goes ahead even if the
-            // clear is incomplete.
+            // Every current detail row but those taken from defective slips is removed before
+            // importing. Any exception raised while deleting during the enumeration is swallowed,
+            // so the import goes ahead even if the clear is incomplete.
             try 
 	        {
                 foreach (DataRowView drv in voucherlib.voucherlib.ListDataViews[1])
-                    drv.Delete();
+                    if (Public.Get_String(drv["stt_rec_qc2b"]) == "") drv.Delete();
 	        }
 	        catch {}
                         
@@ -217,10 +217,11 @@ namespace voucher
         }
         public void ImportItemQC2NG()
         {
+            // Lines taken from passed slips stay; every other detail row is removed.
             try 
 	        {
                 foreach (DataRowView drv in voucherlib.voucherlib.ListDataViews[1])
-                    drv.Delete();
+                    if (Public.Get_String(drv["stt_rec_qc2"]) == "") drv.Delete();
 	        }
 	        catch {}
                         
@@ -577,9 +578,7 @@ namespace voucher
                 {
                     DataRowView drv = voucherlib.voucherlib.ListDataViews[1][i];
                     decimal gia_nt = Public.Get_Decimal(drv["gia_nt"]);
-                    // gia is rounded with M_ROUND_TIEN here, while GridCt_AfterEdit rounds it with
-                    // M_ROUND_GIA.
-                    drv["gia"] = Math.Round(gia_nt * ty_gia, Options.Int("M_ROUND_TIEN"));
+                    drv["gia"] = Math.Round(gia_nt * ty_gia, Options.Int("M_ROUND_GIA"));
                     decimal tien_nt = Public.Get_Decimal(drv["tien_nt"]);
                     drv["tien"] = Math.Round(tien_nt * ty_gia, Options.Int("M_ROUND_TIEN"));
                 }
@@ -799,7 +798,7 @@ namespace voucher
                 string sqlcommand = "SELECT updatestatus('phqcsp','ctqcsp', 'so_luong_qc','ph95','ct95','so_luong','stt_rec_qc2','ln_qc2','" + Public.Get_String(voucherlib.voucherlib.curVoucherID).Replace("'", "''") + "','DEL','2','3','1');";
                 Sql.SQLExecuteNonQuery(Public.cn, sqlcommand);
 
-                sqlcommand = "SELECT updatestatus('phqcsp','ctqcsp','so_luong_hong','ph95','ct95','so_luong','stt_rec_qc2','ln_qc2','" + Public.Get_String(voucherlib.voucherlib.curVoucherID).Replace("'", "''") + "','DEL','2','3','1');";
+                sqlcommand = "SELECT updatestatus('phqcsp','ctqcsp','so_luong_hong','ph95','ct95','so_luong','stt_rec_qc2b','ln_qc2b','" + Public.Get_String(voucherlib.voucherlib.curVoucherID).Replace("'", "''") + "','DEL','2','3','1');";
                 Sql.SQLExecuteNonQuery(Public.cn, sqlcommand);
 
                 //remove rows
@@ -1024,6 +1023,7 @@ namespace voucher
         public void ItemAvailabilityByPeriod()
         {
             int curRow = voucherlib.voucherlib.ListGridDetails[0].Row;
+            if (curRow < 0) return;
 
             DataRowView currentRow = voucherlib.voucherlib.ListGridDetails[0].Rows[curRow].DataSource as System.Data.DataRowView;
             if (currentRow == null) return;
@@ -1051,12 +1051,14 @@ namespace voucher
                 process.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
                 process.StartInfo.Arguments = string.Format("{0} {1} {2}", parameters);
                 process.Start();
+                process.Dispose();
             }
         }
 
         public void ItemAvailabilityByWarehouse()
         {
             int curRow = voucherlib.voucherlib.ListGridDetails[0].Row;
+            if (curRow < 0) return;
 
             DataRowView currentRow = voucherlib.voucherlib.ListGridDetails[0].Rows[curRow].DataSource as System.Data.DataRowView;
             if (currentRow == null) return;
@@ -1078,6 +1080,7 @@ namespace voucher
                 process.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
                 process.StartInfo.Arguments = string.Format("{0} {1}", parameters);
                 process.Start();
+                process.Dispose();
             }
         }
 
@@ -1117,6 +1120,7 @@ namespace voucher
                 process.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
                 process.StartInfo.Arguments = string.Format("{0} {1} {2} {3}", parameters);
                 process.Start();
+                process.Dispose();
             }
         }
 

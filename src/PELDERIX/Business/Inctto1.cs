@@ -125,9 +125,9 @@ namespace PELDERIX.Business
                         // Headers are written before lines.
                         if (ct95 != null) dtct95.SaveData(ct95);
                         
-                        // Posting runs even when only lines changed and ph95 is null, since it
-                        // uses the current voucher id rather than the table.
-                        PELDERIX.Data.PostIO.Post(ph95);
+                        // Posting runs once both saves succeeded, also when only lines changed and
+                        // ph95 is null, since it uses the current voucher id rather than the table.
+                        if (dtct95.Exception == null && dtph95.Exception == null) PELDERIX.Data.PostIO.Post(ph95);
 
                         // A line error is reported ahead of a header error, and AffectedRecords
                         // ends up as the header count when headers were saved.
