@@ -258,9 +258,9 @@ namespace voucher
 
             txtMa_dvcs.Value = Session.DfUnit;
             string branchRights = VoucherRights.GetBranchRights();
-            string wheri = string.Format("inlist(ma_dvcs,'{0}')", branchRights);
+            string filterCN = string.Format("inlist(ma_dvcs,'{0}')", branchRights);
             // The branch lookup lists only branches that VoucherRights allows.
-            LookUpLib dvcs = new LookUpLib(txtMa_dvcs, lblTen_dvcs, false, true, wheri, "dmdvcs");
+            LookUpLib dvcs = new LookUpLib(txtMa_dvcs, lblTen_dvcs, false, true, filterCN, "dmdvcs");
             LookUpLib nt = new LookUpLib(txtMa_Nt, null, false, true, "dmnt");
             LookUpLib kh = new LookUpLib(txtMa_Kh, null, false, true, "dmkh");
             LookUpLib vt = new LookUpLib(txtMa_Vt, null, false, true, "dmvt");

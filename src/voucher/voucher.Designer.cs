@@ -85,7 +85,7 @@ namespace voucher
             this.faGroupBox1 = new FA.Form.Control.FAGroupBox();
             this.tabPh = new FA.Form.Control.FATabControl();
             this.tabPage2 = new System.Windows.Forms.TabPage();
-            this.lblDvcd = new FA.Form.Control.FALabel();
+            this.lblDvcs = new FA.Form.Control.FALabel();
             this.txtMa_dvcs = new FA.Form.Control.FATextBox();
             this.tabPage3 = new System.Windows.Forms.TabPage();
             this.txtThoi_gian_ch = new FA.Form.Control.FADateTimeFormula();
@@ -136,7 +136,7 @@ namespace voucher
             this.tabPage1.SuspendLayout();
             this.tabPh.SuspendLayout();
             this.tabPage2.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.lblDvcd)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblDvcs)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtMa_dvcs)).BeginInit();
             this.tabPage3.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtThoi_gian_ch)).BeginInit();
@@ -635,7 +635,7 @@ namespace voucher
             this.tabPage2.Controls.Add(this.txtMa_kh);
             this.tabPage2.Controls.Add(this.txtTen_kh);
             this.tabPage2.Controls.Add(this.faLabel19);
-            this.tabPage2.Controls.Add(this.lblDvcd);
+            this.tabPage2.Controls.Add(this.lblDvcs);
             this.tabPage2.Controls.Add(this.txtMa_dvcs);
             this.tabPage2.Controls.Add(this.txtSo_Ct);
             this.tabPage2.Controls.Add(this.faLabel4);
@@ -667,16 +667,16 @@ namespace voucher
             this.tabPage2.Text = "Thong tin chinh";
             this.tabPage2.UseVisualStyleBackColor = true;
             // 
-            // lblDvcd
+            // lblDvcs
             // 
-            this.lblDvcd.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.lblDvcd.AutoSize = true;
-            this.lblDvcd.Location = new System.Drawing.Point(563, 10);
-            this.lblDvcd.Name = "lblDvcd";
-            this.lblDvcd.Size = new System.Drawing.Size(43, 13);
-            this.lblDvcd.TabIndex = 237;
-            this.lblDvcd.Tag = "#L=951#";
-            this.lblDvcd.Value = "Đơn vị";
+            this.lblDvcs.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblDvcs.AutoSize = true;
+            this.lblDvcs.Location = new System.Drawing.Point(563, 10);
+            this.lblDvcs.Name = "lblDvcs";
+            this.lblDvcs.Size = new System.Drawing.Size(43, 13);
+            this.lblDvcs.TabIndex = 237;
+            this.lblDvcs.Tag = "#L=951#";
+            this.lblDvcs.Value = "Đơn vị";
             // 
             // txtMa_dvcs
             // 
@@ -992,7 +992,7 @@ namespace voucher
             this.tabPh.ResumeLayout(false);
             this.tabPage2.ResumeLayout(false);
             this.tabPage2.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.lblDvcd)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblDvcs)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtMa_dvcs)).EndInit();
             this.tabPage3.ResumeLayout(false);
             this.tabPage3.PerformLayout();
@@ -1024,7 +1024,7 @@ namespace voucher
 
         #region Private Member
         public FATextBox txtMa_dvcs;
-        private FALabel lblDvcd;
+        private FALabel lblDvcs;
         #endregion
 
         #region Public Member

@@ -17,7 +17,7 @@ namespace voucher
     public partial class voucher : FAForm
     {
         public FAGrid gridCharge = new FAGrid();
-        public static DataRowView crrdrv = null;
+        public static DataRowView currentDrv = null;
         LookUpLib luMa_Kh, luMa_Kho, luMa_Khon;
         public static VoucherDefault df;
 
@@ -29,7 +29,7 @@ namespace voucher
         public static DataRowView drvImp;
 
         public static frmList formMain;
-        public static FAGrid gridLooUp1;
+        public static FAGrid gridLookUp1;
         public static DateTime ngay_ct_loc;
         public static DateTime ngay_ct_loc2;
         public voucherlib.VoucherGridItemsValid itemsValid = new voucherlib.VoucherGridItemsValid();
@@ -292,9 +292,9 @@ namespace voucher
             try
             {
                 Stock.ItemAvailability(
-                    Public.Get_String(crrdrv["ma_vt"]),
-                    Public.Get_String(crrdrv["dvt"]),
-                    Public.Get_Decimal(crrdrv["he_so"]),
+                    Public.Get_String(currentDrv["ma_vt"]),
+                    Public.Get_String(currentDrv["dvt"]),
+                    Public.Get_Decimal(currentDrv["he_so"]),
                     Public.Get_DateTime(voucherlib.voucherlib.drvPh["ngay_ct"]));
             }
             catch { }
@@ -307,13 +307,13 @@ namespace voucher
             try
             {
                 FAGrid g = sender as FAGrid;
-                // Row is negative when no row is current. crrdrv then keeps its previous row for
+                // Row is negative when no row is current. currentDrv then keeps its previous row for
                 // the availability menu.
                 if (g.Row < 0)
                 {
                     return;
                 }
-                crrdrv = g.Rows[g.Row].DataSource as System.Data.DataRowView; //keep the current drv for check.
+                currentDrv = g.Rows[g.Row].DataSource as System.Data.DataRowView; //keep the current drv for check.
             }
             catch { }
         }
@@ -350,7 +350,7 @@ namespace voucher
         {            
             FAGrid g = sender as FAGrid;
             System.Data.DataRowView drv = g.Rows[e.Row].DataSource as System.Data.DataRowView;
-            crrdrv = g.Rows[e.Row].DataSource as System.Data.DataRowView;
+            currentDrv = g.Rows[e.Row].DataSource as System.Data.DataRowView;
             //--Lay dong lien quan
             string ma_vt = Public.Get_String(drv["ma_vt"]);
             string dvt = Public.Get_String(drv["dvt"]);
@@ -583,9 +583,9 @@ namespace voucher
                     drv["tien"] = Math.Round(tien_nt * ty_gia, Options.Int("M_ROUND_TIEN"));
                 }
                 //Tong tien
-                decimal tinh_tien_nt = Public.Get_Decimal(voucherlib.voucherlib.drvPh["t_tien_nt"]);
+                decimal t_tien_nt = Public.Get_Decimal(voucherlib.voucherlib.drvPh["t_tien_nt"]);
                 ((C1TextBox)((voucher)voucherlib.voucherlib.frmVoucher).txtT_Tien).Value
-                    = voucherlib.voucherlib.drvPh["t_tien"] = Math.Round(tinh_tien_nt * ty_gia, Options.Int("M_ROUND_TIEN"));
+                    = voucherlib.voucherlib.drvPh["t_tien"] = Math.Round(t_tien_nt * ty_gia, Options.Int("M_ROUND_TIEN"));
             }
         } //FCRate
         

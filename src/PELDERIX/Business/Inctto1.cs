@@ -19,49 +19,49 @@ namespace PELDERIX.Business
             DataTable ph95;
             DataTable ct95;
             DataRelation drRelation;
-            PELDERIX.Data.DataTier Datatier;
-            PELDERIX.Data.DataTier dtctdetail;
+            PELDERIX.Data.DataTier dtph95;
+            PELDERIX.Data.DataTier dtct95;
 
             try
             {
                 base.Exception = null;
 
-                Datatier = new PELDERIX.Data.Table("ph95");
+                dtph95 = new PELDERIX.Data.Table("ph95");
 
-                Datatier.Group = base.PhGroup;
-                Datatier.Order = base.PhOrder;
-                Datatier.Where = base.PhWhere;
-                Datatier.First = base.First;
+                dtph95.Group = base.PhGroup;
+                dtph95.Order = base.PhOrder;
+                dtph95.Where = base.PhWhere;
+                dtph95.First = base.First;
 
                 // Looks up ten_gd from dmmagd matched on ma_gd and ma_ct, limited to rows of the
                 // current voucher type.
-                Datatier.SetDataRelation("ten_gd", "ten_gd", "dmmagd", "ma_gd, ma_ct", "dmmagd", "ma_gd, ma_ct", "Ph95", "ma_ct = '" + Convert.ToString((object)voucherlib.voucherlib.Ma_Ct).Replace("'", "''") + "'", null, true);
-                Datatier.SetDataRelation("ten_kho", "ten_kho", "dmkho", "ma_kho", "dmkho", "ma_kho", "Ph95");
+                dtph95.SetDataRelation("ten_gd", "ten_gd", "dmmagd", "ma_gd, ma_ct", "dmmagd", "ma_gd, ma_ct", "Ph95", "ma_ct = '" + Convert.ToString((object)voucherlib.voucherlib.Ma_Ct).Replace("'", "''") + "'", null, true);
+                dtph95.SetDataRelation("ten_kho", "ten_kho", "dmkho", "ma_kho", "dmkho", "ma_kho", "Ph95");
                 // The receiving warehouse name comes from dmkho again, joined on ma_khon and
                 // exposed as ten_khon.
-                Datatier.SetDataRelation("ten_kho", "ten_khon", "dmkhon", "ma_kho", "dmkho", "ma_khon", "Ph95");
-                Datatier.SetDataRelation("ten_kh", "ten_kh", "dmkh", "ma_kh", "dmkh", "ma_kh", "Ph95");
+                dtph95.SetDataRelation("ten_kho", "ten_khon", "dmkhon", "ma_kho", "dmkho", "ma_khon", "Ph95");
+                dtph95.SetDataRelation("ten_kh", "ten_kh", "dmkh", "ma_kh", "dmkh", "ma_kh", "Ph95");
 
-                ph95 = Datatier.ReadData();
+                ph95 = dtph95.ReadData();
                 ph95.PrimaryKey = new DataColumn[] { ph95.Columns["Stt_Rec"] };
 
                 //read detail and set data relationship to dmvt table
-                dtctdetail = new PELDERIX.Data.Table("ct95");
-                dtctdetail.Group = base.CtGroup;
-                dtctdetail.Order = base.CtOrder;
+                dtct95 = new PELDERIX.Data.Table("ct95");
+                dtct95.Group = base.CtGroup;
+                dtct95.Order = base.CtOrder;
 
                 // The line filter repeats the header WHERE, ORDER and LIMIT in a subquery, so only
                 // lines of the loaded headers come back. With First = 20, lines of the first 20
                 // headers by the same order are read.
-                if (Datatier.First >= 0)
-                    dtctdetail.Where = base.CtWhere = " stt_rec IN (SELECT stt_rec from ph95 where " + base.PhWhere +
-                        " ORDER BY " + Datatier.Order + " LIMIT " + Datatier.First + ")";
+                if (dtph95.First >= 0)
+                    dtct95.Where = base.CtWhere = " stt_rec IN (SELECT stt_rec from ph95 where " + base.PhWhere +
+                        " ORDER BY " + dtph95.Order + " LIMIT " + dtph95.First + ")";
                 else
-                    dtctdetail.Where = base.CtWhere = " stt_rec IN (SELECT stt_rec from ph95 where " + base.PhWhere + " ORDER BY " + Datatier.Order + ")";
+                    dtct95.Where = base.CtWhere = " stt_rec IN (SELECT stt_rec from ph95 where " + base.PhWhere + " ORDER BY " + dtph95.Order + ")";
 
-                dtctdetail.SetDataRelation("ten_vt, gia_ton, sua_tk_vt, weight, volume, lo_yn", "ten_vt, gia_ton, sua_tk_vt, weight, volume, lo_yn", "dmvt", "ma_vt", "dmvt", "ma_vt", "ct95");
+                dtct95.SetDataRelation("ten_vt, gia_ton, sua_tk_vt, weight, volume, lo_yn", "ten_vt, gia_ton, sua_tk_vt, weight, volume, lo_yn", "dmvt", "ma_vt", "dmvt", "ma_vt", "ct95");
 
-                ct95 = dtctdetail.ReadData();
+                ct95 = dtct95.ReadData();
                 ct95.PrimaryKey = new DataColumn[] { ct95.Columns["Stt_Rec"], ct95.Columns["Ln"] };
 
                 dsData.Tables.Add(ct95);
@@ -73,7 +73,7 @@ namespace PELDERIX.Business
                 dsData.Relations.Add(drRelation);
 
                 // The count reflects headers read, not lines.
-                base.AffectedRecords = Datatier.AffectedRecords;
+                base.AffectedRecords = dtph95.AffectedRecords;
 
                 // Marks loaded rows unchanged so a later GetChanges returns only user edits.
                 dsData.AcceptChanges();
@@ -88,9 +88,9 @@ namespace PELDERIX.Business
             }
             finally
             {
-                dtctdetail = null;
+                dtct95 = null;
                 ct95 = null;
-                Datatier = null;
+                dtph95 = null;
                 ph95 = null;
                 drRelation = null;
             }
