@@ -100,7 +100,7 @@ namespace tests
         /// <summary>Types a value into a cell of the lines grid.</summary>
         public static void Type(FAGrid grid, int row, string column, string text)
         {
-            grid.CurrentCell = ((DataGridView)grid)[column, row - 1];
+            grid.CurrentCell = grid[column, row - 1];
             grid.BeginEdit(true);
             grid.EditingControl.Text = text;
             grid.EndEdit();
@@ -109,7 +109,7 @@ namespace tests
         /// <summary>Clicks a cell of the lines grid with the mouse.</summary>
         public static void Click(FAGrid grid, int row, string column)
         {
-            System.Drawing.Rectangle r = grid.GetCellDisplayRectangle(((DataGridView)grid).Columns[column].Index, row - 1, false);
+            System.Drawing.Rectangle r = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row - 1, false);
             IntPtr xy = (IntPtr)((r.Y + r.Height / 2) << 16 | (r.X + r.Width / 2));
             Invoke(grid, typeof(Control), "WndProc", Message.Create(grid.Handle, 0x201, (IntPtr)1, xy));
             Invoke(grid, typeof(Control), "WndProc", Message.Create(grid.Handle, 0x202, IntPtr.Zero, xy));

@@ -50,7 +50,7 @@ namespace tests
                     Assert.Equal(vl.drvPh["ngay_ct"], added["ngay_ct"]);
                     Assert.Equal(new DateTime(2026, 12, 20, 8, 0, 0), added["ngay_ch"]);
 
-                    grid.CurrentCell = ((DataGridView)grid)["ma_vt", 0];
+                    grid.CurrentCell = grid["ma_vt", 0];
                     App.Press(grid, Keys.Delete);
                     Assert.Equal(250000m, vl.drvPh["t_tien_nt"]);
                 });

@@ -168,7 +168,7 @@ namespace tests
                     MenuItem functions = app.Form.Menu.MenuItems[0];
                     Assert.Equal(5, functions.MenuItems.Count);
                     FAGrid grid = vl.ListGridDetails[0];
-                    grid.CurrentCell = ((DataGridView)grid)["so_luong", 0];
+                    grid.CurrentCell = grid["so_luong", 0];
                     App.Answer(f => { figures = frmList.dv.Cast<DataRowView>().Select(r => r["ma_kho"] + "=" + r["so_luong"]).ToArray(); f.DialogResult = DialogResult.OK; });
                     grid.ContextMenu.MenuItems[0].PerformClick();
                     functions.MenuItems[3].PerformClick();

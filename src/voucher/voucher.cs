@@ -4,9 +4,7 @@ using System.Data;
 using FA.Global;
 using FA.Form;
 using FA.Form.Control;
-using C1.Win.C1List;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1Input;
 using PELDERIX.Business;
 using solib;
 using Math = FA.Global.Math;
@@ -89,7 +87,6 @@ namespace voucher
         {
             // Search
             if (voucherlib.voucherlib.M_MODE != 'A' && voucherlib.voucherlib.M_MODE != 'E') return;
-            int ma_gd = Public.Get_Int(voucherlib.voucherlib.drvPh["ma_gd"]);
 
             Processlib.ProcessData.SysID = FA.Global.Public.SysID;
             Processlib.ProcessData.DfDFrom = Public.Get_DateTime(voucherlib.voucherlib.drvPh["ngay_ct"]);
@@ -148,18 +145,16 @@ namespace voucher
                 {
                     if (Public.Get_Int(dvImp1[j]["tag"]) == 0) continue;
 
-                    DataRow newrow;
-                    newrow = voucherlib.voucherlib.ListDataTables[1].NewRow();
+                    DataRow newrow = voucherlib.voucherlib.ListDataTables[1].NewRow();
                     newrow["stt_rec"] = voucherlib.voucherlib.curVoucherID;
                     newrow["ln"] = ln;
                     newrow["stt_rec_qc2"] = stt_rec;
                     newrow["so_ct_qc2"] = so_ct;
 
-                    newrow["po_khsx"]  = (dvImp1[j]["po_khsx"]);
-                    newrow["dau_tuan"]  = (dvImp1[j]["dau_tuan"]);
+                    newrow["po_khsx"]  = dvImp1[j]["po_khsx"];
+                    newrow["dau_tuan"]  = dvImp1[j]["dau_tuan"];
 
-                    int pr_ln_qc2 = Public.Get_Int(dvImp1[j]["ln"]);
-                    newrow["ln_qc2"] = pr_ln_qc2;
+                    newrow["ln_qc2"] = Public.Get_Int(dvImp1[j]["ln"]);
                     newrow["stt_rec_to2"]  = Public.Get_String(dvImp1[j]["stt_rec_to2"]);
 
                     string ma_vt = Public.Get_String(dvImp1[j]["ma_vt"]);
@@ -196,7 +191,6 @@ namespace voucher
         {
             // Search
             if (voucherlib.voucherlib.M_MODE != 'A' && voucherlib.voucherlib.M_MODE != 'E') return;
-            int ma_gd = Public.Get_Int(voucherlib.voucherlib.drvPh["ma_gd"]);
 
             Processlib.ProcessData.SysID = FA.Global.Public.SysID;
             Processlib.ProcessData.DfDFrom = Public.Get_DateTime(voucherlib.voucherlib.drvPh["ngay_ct"]);
@@ -246,8 +240,7 @@ namespace voucher
                 {
                     if (Public.Get_Int(dvImp1[j]["tag"]) == 0) continue;
 
-                    DataRow newrow;
-                    newrow = voucherlib.voucherlib.ListDataTables[1].NewRow();
+                    DataRow newrow = voucherlib.voucherlib.ListDataTables[1].NewRow();
                     newrow["stt_rec"] = voucherlib.voucherlib.curVoucherID;
                     newrow["ln"] = ln;
 
@@ -257,8 +250,7 @@ namespace voucher
                     newrow["po_khsx"]    = Public.Get_String(dvImp1[j]["po_khsx"]);
                     newrow["dau_tuan"]   = Public.Get_String(dvImp1[j]["dau_tuan"]);
 
-                    int pr_ln_qc2 = Public.Get_Int(dvImp1[j]["ln"]);
-                    newrow["ln_qc2b"] = pr_ln_qc2;
+                    newrow["ln_qc2b"] = Public.Get_Int(dvImp1[j]["ln"]);
                     newrow["stt_rec_to2"] = Public.Get_String(dvImp1[j]["stt_rec_to2"]);
 
                     string ma_vt = Public.Get_String(dvImp1[j]["ma_vt"]);
@@ -327,8 +319,6 @@ namespace voucher
             DateTime ngay_nh = Public.Get_DateTime(voucherlib.voucherlib.drvPh["ngay_nh"]);
             DateTime ngay_ct = Public.Get_DateTime(voucherlib.voucherlib.drvPh["ngay_ct"]);
             string thoi_gian_ch = Public.Get_String(voucherlib.voucherlib.drvPh["thoi_gian_ch"]);            
-            string ma_kho = Public.Get_String(voucherlib.voucherlib.drvPh["ma_kho"]);
-            string ma_khon = Public.Get_String(voucherlib.voucherlib.drvPh["ma_khon"]);
 
             FAGrid g = sender as FAGrid;
             (g.Rows[e.Row].DataSource as DataRowView)["thoi_gian_ch"] = thoi_gian_ch;
@@ -350,7 +340,7 @@ namespace voucher
         {            
             FAGrid g = sender as FAGrid;
             System.Data.DataRowView drv = g.Rows[e.Row].DataSource as System.Data.DataRowView;
-            currentDrv = g.Rows[e.Row].DataSource as System.Data.DataRowView;
+            currentDrv = drv;
             //--Lay dong lien quan
             string ma_vt = Public.Get_String(drv["ma_vt"]);
             string dvt = Public.Get_String(drv["dvt"]);
@@ -510,16 +500,14 @@ namespace voucher
             decimal so_luong = Public.Get_Decimal(currentRow["so_luong"]);
             decimal so_luong0 = Public.Get_Decimal(currentRow["so_luong0"]);
             decimal he_so = Public.Get_Decimal(currentRow["he_so"]);
-            decimal so_luong_con_lai = Public.Get_Decimal(currentRow["so_luong_con_lai"]);
-            decimal so_luong0_con_lai = Public.Get_Decimal(currentRow["so_luong0_con_lai"]);
             decimal so_luong_da_chuyen = Public.Get_Decimal(currentRow["so_luong_da_chuyen"]);
             decimal so_luong0_da_chuyen = Public.Get_Decimal(currentRow["so_luong0_da_chuyen"]);
 
             //So luong quy doi            
             currentRow["so_luong0"] = so_luong0 = Math.Round(so_luong * he_so, Options.Int("M_ROUND_SL"));
             //So luong con lai
-            currentRow["so_luong_con_lai"] = so_luong_con_lai = so_luong - so_luong_da_chuyen;
-            currentRow["so_luong0_con_lai"] = so_luong0_con_lai = so_luong0 - so_luong0_da_chuyen;
+            currentRow["so_luong_con_lai"] = so_luong - so_luong_da_chuyen;
+            currentRow["so_luong0_con_lai"] = so_luong0 - so_luong0_da_chuyen;
         } //UpdateQtyBaseAndOutstanding
         #endregion
 
@@ -570,9 +558,9 @@ namespace voucher
         /// </summary>
         public void vFCRate()
         {
-            if (((C1TextBox)voucherlib.voucherlib.txtTy_Gia).Value != ((FANumeric)voucherlib.voucherlib.txtTy_Gia).OldValue)
+            if (voucherlib.voucherlib.txtTy_Gia.Value != ((FANumeric)voucherlib.voucherlib.txtTy_Gia).OldValue)
             {
-                decimal ty_gia = Public.Get_Decimal(((C1TextBox)voucherlib.voucherlib.txtTy_Gia).Value);
+                decimal ty_gia = Public.Get_Decimal(voucherlib.voucherlib.txtTy_Gia.Value);
 
                 for (int i = 0; i < voucherlib.voucherlib.ListDataViews[1].Count; i++)
                 {
@@ -584,7 +572,7 @@ namespace voucher
                 }
                 //Tong tien
                 decimal t_tien_nt = Public.Get_Decimal(voucherlib.voucherlib.drvPh["t_tien_nt"]);
-                ((C1TextBox)((voucher)voucherlib.voucherlib.frmVoucher).txtT_Tien).Value
+                ((voucher)voucherlib.voucherlib.frmVoucher).txtT_Tien.Value
                     = voucherlib.voucherlib.drvPh["t_tien"] = Math.Round(t_tien_nt * ty_gia, Options.Int("M_ROUND_TIEN"));
             }
         } //FCRate
@@ -592,7 +580,7 @@ namespace voucher
         public void vCaptionRefresh() 
         {
             EDFC();
-            if (voucherlib.voucherlib.CheckRights("edit") == false) // Only view
+            if (!voucherlib.voucherlib.CheckRights("edit")) // Only view
             {
                 ((voucher)voucherlib.voucherlib.frmVoucher).txtDien_Giai.Enabled = false;
                 ((voucher)voucherlib.voucherlib.frmVoucher).txtMa_Kho.Enabled = false;
@@ -609,9 +597,9 @@ namespace voucher
                 ((voucher)voucherlib.voucherlib.frmVoucher).txtNgay_nh.Enabled = false;
 
                 ((voucher)voucherlib.voucherlib.frmVoucher).txtNgay_Lct.Enabled = false;
-                ((voucher)voucherlib.voucherlib.frmVoucher).txtNgay_Ct.Enabled = (voucherlib.voucherlib.boDmct.M_Ngay_Ct == 1 ? false : false);
+                ((voucher)voucherlib.voucherlib.frmVoucher).txtNgay_Ct.Enabled = false;
 
-                ((voucher)voucherlib.voucherlib.frmVoucher).txtTy_Gia.Enabled = (voucherlib.voucherlib.Ma_Nt == Options.Str("M_MA_NT0") ? false : false);
+                ((voucher)voucherlib.voucherlib.frmVoucher).txtTy_Gia.Enabled = false;
                 ((voucher)voucherlib.voucherlib.frmVoucher).txtMa_Nt.Enabled = false;
                 ((voucher)voucherlib.voucherlib.frmVoucher).cboAction.Enabled = false;
                 
@@ -639,9 +627,9 @@ namespace voucher
                 ((voucher)voucherlib.voucherlib.frmVoucher).txtNgay_nh.Enabled = true;
 
                 ((voucher)voucherlib.voucherlib.frmVoucher).txtNgay_Lct.Enabled = true;
-                ((voucher)voucherlib.voucherlib.frmVoucher).txtNgay_Ct.Enabled = (voucherlib.voucherlib.boDmct.M_Ngay_Ct == 1 ? true : false);
+                ((voucher)voucherlib.voucherlib.frmVoucher).txtNgay_Ct.Enabled = voucherlib.voucherlib.boDmct.M_Ngay_Ct == 1;
 
-                ((voucher)voucherlib.voucherlib.frmVoucher).txtTy_Gia.Enabled = (voucherlib.voucherlib.Ma_Nt == Options.Str("M_MA_NT0") ? false : true);
+                ((voucher)voucherlib.voucherlib.frmVoucher).txtTy_Gia.Enabled = voucherlib.voucherlib.Ma_Nt != Options.Str("M_MA_NT0");
                 ((voucher)voucherlib.voucherlib.frmVoucher).txtMa_Nt.Enabled = true;
                 ((voucher)voucherlib.voucherlib.frmVoucher).cboAction.Enabled = true;
 
@@ -684,8 +672,8 @@ namespace voucher
 
                     voucherlib.voucherlib.ListGridDetails[0].Cols["gia"].Visible = false;
                     voucherlib.voucherlib.ListGridDetails[0].Cols["tien"].Visible = false;
-                    (((voucher)voucherlib.voucherlib.frmVoucher).txtT_Tien_Nt).CustomFormat = Options.Str("FORMAT_TIEN");
-                    (((voucher)voucherlib.voucherlib.frmVoucher).txtT_Tien).Visible = false;
+                    ((voucher)voucherlib.voucherlib.frmVoucher).txtT_Tien_Nt.CustomFormat = Options.Str("FORMAT_TIEN");
+                    ((voucher)voucherlib.voucherlib.frmVoucher).txtT_Tien.Visible = false;
                 }
                 else
                 {
@@ -701,8 +689,8 @@ namespace voucher
                     voucherlib.voucherlib.ListGridDetails[0].Cols["gia"].Caption = Message.Str("024");
                     voucherlib.voucherlib.ListGridDetails[0].Cols["tien"].Visible = true;
                     voucherlib.voucherlib.ListGridDetails[0].Cols["tien"].Caption = Message.Str("018");
-                    (((voucher)voucherlib.voucherlib.frmVoucher).txtT_Tien_Nt).CustomFormat = Options.Str("FORMAT_TIEN_NT");
-                    (((voucher)voucherlib.voucherlib.frmVoucher).txtT_Tien).Visible = true;
+                    ((voucher)voucherlib.voucherlib.frmVoucher).txtT_Tien_Nt.CustomFormat = Options.Str("FORMAT_TIEN_NT");
+                    ((voucher)voucherlib.voucherlib.frmVoucher).txtT_Tien.Visible = true;
                 }
             }
         }
@@ -739,17 +727,17 @@ namespace voucher
             }
 
             //--Check valid
-            if (Public.Get_String(((C1TextBox)txtSo_Ct).Value) == Public.GetEmptyString())
+            if (Public.Get_String(txtSo_Ct.Value) == Public.GetEmptyString())
             {
                 Msg.Alert(string.Format(SysMessage.Str("035"), Message.Str("002"))); 
                 return (false);
             }
-            if (Public.Get_DateTime(((C1TextBox)txtNgay_Lct).Value) == Public.GetEmptyDate())
+            if (Public.Get_DateTime(txtNgay_Lct.Value) == Public.GetEmptyDate())
             {
                 Msg.Alert(string.Format(SysMessage.Str("035"), Message.Str("003"))); 
                 return (false);
             }
-            if (Public.Get_DateTime(((C1TextBox)txtNgay_Ct).Value) == Public.GetEmptyDate())
+            if (Public.Get_DateTime(txtNgay_Ct.Value) == Public.GetEmptyDate())
             {
                 Msg.Alert(string.Format(SysMessage.Str("035"), Message.Str("003"))); 
                 return (false);
@@ -824,13 +812,13 @@ namespace voucher
         public void Print()
         {
             print f = new print();
-            ((C1TextBox)f.txtTitle).Value = (FA.Global.Public.M_LAN == "V" ? voucherlib.voucherlib.boDmct.Tieu_De_Ct : voucherlib.voucherlib.boDmct.Tieu_De_Ct2);
-            ((C1TextBox)f.txtSo_Lien).Value = voucherlib.voucherlib.boDmct.So_Lien;
+            f.txtTitle.Value = (FA.Global.Public.M_LAN == "V" ? voucherlib.voucherlib.boDmct.Tieu_De_Ct : voucherlib.voucherlib.boDmct.Tieu_De_Ct2);
+            f.txtSo_Lien.Value = voucherlib.voucherlib.boDmct.So_Lien;
             // report
             reportlib.InitComboReport(f.cboMau_Bao_Cao, FA.Global.Public.SysID);
             reportlib.InitComboPrinterList(f.cboPrinterList);
             DialogResult ret = f.ShowDialog();
-            if (ret != DialogResult.Cancel && Public.Get_Int(((C1TextBox)f.txtSo_Lien).Value) > 0)
+            if (ret != DialogResult.Cancel && Public.Get_Int(f.txtSo_Lien.Value) > 0)
             {
                 DataSet ds = new DataSet();
                 for (int i = 0; i < voucherlib.voucherlib.ListDataViews.Length; i++)
@@ -843,7 +831,7 @@ namespace voucher
                     }
                     ds.Tables.Add(voucherlib.voucherlib.ListDataViews[i].ToTable());
                 }
-                string rep_file = Public.Get_String(reportlib.dtReports.Rows[((C1Combo)f.cboMau_Bao_Cao).SelectedIndex]["rep_file"]);
+                string rep_file = Public.Get_String(reportlib.dtReports.Rows[f.cboMau_Bao_Cao.SelectedIndex]["rep_file"]);
                 rep_file = Public.Rpts_Path + rep_file + ".rpt";
                 reportlib r = new FA.Global.reportlib(f, rep_file, ds);
                 reportlib.drReportData = voucherlib.voucherlib.drvPh.Row;
@@ -864,7 +852,7 @@ namespace voucher
                 reportlib.SetReportVar("t_Number", t_Number);
                 // A source document count of zero is passed as 0, otherwise the raw entered value
                 // is passed.
-                reportlib.SetReportVar("so_ct_goc", Public.Get_Int((((C1TextBox)f.txtSo_Ct_Goc).Value))== 0 ? 0 : (object)((C1TextBox)f.txtSo_Ct_Goc).Value);
+                reportlib.SetReportVar("so_ct_goc", Public.Get_Int(f.txtSo_Ct_Goc.Value) == 0 ? 0 : (object)f.txtSo_Ct_Goc.Value);
 
                 reportlib.SetReportVar("s_byword", s_byword);
                 reportlib.SetReportVar("f_kh", Public.Get_String(voucherlib.voucherlib.drvPh["ten_kh"]));
@@ -875,7 +863,7 @@ namespace voucher
 
                 reportlib.SetReportVar("nTotal", Public.Get_Single(voucherlib.voucherlib.drvPh["t_tien"]));
                 reportlib.SetReportVars(Public.SysID);
-                int so_lien = Public.Get_Int(((C1TextBox)f.txtSo_Lien).Value);
+                int so_lien = Public.Get_Int(f.txtSo_Lien.Value);
                 // Yes previews the report. Any other result that is not Cancel prints so_lien
                 // copies.
                 if (ret == DialogResult.Yes) reportlib.ShowReport(); else reportlib.PrintReport(so_lien);
@@ -887,7 +875,7 @@ namespace voucher
             // set off lookups.
             if (voucherlib.voucherlib.M_MODE == 'U')
             return;
-            string ma_kho = Public.Get_String(((C1TextBox)txtMa_Kho).Value);
+            string ma_kho = Public.Get_String(txtMa_Kho.Value);
             string ma_kho_old = Public.Get_String(txtMa_Kho.OldValue);
 
             // The lookup also opens when the box is empty, so the user can pick a value. The
@@ -921,7 +909,7 @@ namespace voucher
             if (voucherlib.voucherlib.M_MODE == 'U')
                 return;
 
-            string ma_khon = Public.Get_String(((C1TextBox)txtMa_Khon).Value);
+            string ma_khon = Public.Get_String(txtMa_Khon.Value);
             string ma_khon_old = Public.Get_String(txtMa_Khon.OldValue);
 
             if (String.Compare(ma_khon, ma_khon_old) != 0 || ma_khon == String.Empty)
@@ -957,7 +945,7 @@ namespace voucher
                 if (ngay_ct != Public.GetEmptyDate())
                 {
                     string thoi_gian_ch = Public.Get_String(voucherlib.voucherlib.drvPh["thoi_gian_ch"]);
-                    DateTime start = Public.Get_DateTime(voucherlib.voucherlib.drvPh["ngay_ct"]).AddDays(0);
+                    DateTime start = ngay_ct;
                     DateTime final = start;
                     //so gio
                     Public.Get_DateTimeFromFormula(thoi_gian_ch, ref final, false);
@@ -974,7 +962,7 @@ namespace voucher
                     DateTime start = ngay_ch;
                     Public.Get_DateTimeFromFormula(thoi_gian_ch, ref start, true);
 
-                    DateTime final = Public.Get_DateTime(start).AddDays(0);
+                    DateTime final = start;
                     voucherlib.voucherlib.drvPh["ngay_ct"] = ((voucher)voucherlib.voucherlib.frmVoucher).txtNgay_Ct.Value = final;
                     voucherlib.voucherlib.drvPh["ngay_nh"] = ((voucher)voucherlib.voucherlib.frmVoucher).txtNgay_nh.Value = start;
                 }
@@ -987,7 +975,7 @@ namespace voucher
                     string thoi_gian_ch = Public.Get_String(voucherlib.voucherlib.drvPh["thoi_gian_ch"]);
                     DateTime final = ngay_nh;                    
                     Public.Get_DateTimeFromFormula(thoi_gian_ch, ref final, false);
-                    DateTime start = Public.Get_DateTime(ngay_nh).AddDays(0);
+                    DateTime start = ngay_nh;
                     voucherlib.voucherlib.drvPh["ngay_ct"] = ((voucher)voucherlib.voucherlib.frmVoucher).txtNgay_Ct.Value = start;
                     voucherlib.voucherlib.drvPh["ngay_ch"] = ((voucher)voucherlib.voucherlib.frmVoucher).txtNgay_ch.Value = final;
                 }
@@ -1001,7 +989,7 @@ namespace voucher
                     DateTime start = ngay_ch;
                     Public.Get_DateTimeFromFormula(thoi_gian_ch, ref start, true);
 
-                    DateTime final = Public.Get_DateTime(start).AddDays(0);
+                    DateTime final = start;
                     voucherlib.voucherlib.drvPh["ngay_ct"] = ((voucher)voucherlib.voucherlib.frmVoucher).txtNgay_Ct.Value = final;
                     voucherlib.voucherlib.drvPh["ngay_nh"] = ((voucher)voucherlib.voucherlib.frmVoucher).txtNgay_nh.Value = start;
                 }
@@ -1159,7 +1147,7 @@ namespace voucher
             if (voucherlib.voucherlib.M_MODE == 'U')
                 return;
 
-            string ma_kh = Public.Get_String(((C1TextBox)txtMa_kh).Value);
+            string ma_kh = Public.Get_String(txtMa_kh.Value);
             string ma_kh_old = Public.Get_String(txtMa_kh.OldValue);
 
             if (String.Compare(ma_kh, ma_kh_old) != 0 || ma_kh == String.Empty)
